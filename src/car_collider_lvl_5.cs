@@ -1,0 +1,155 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Handles level 5, which has nine checkpoints. "check9" is the finish, so a full run adds 180 to
+/// the saved score.
+/// </summary>
+public class car_collider_lvl_5 : MonoBehaviour {
+
+
+	/// <summary>
+	/// Checkpoint N activates the object for checkpoint N+1. If one is left unassigned, an
+	/// exception is thrown after that checkpoint is destroyed, and its points are lost.
+	/// </summary>
+	public GameObject Seccheck;
+	public GameObject Thirdcheck;
+	public GameObject forthcheck;
+	public GameObject fifthcheck;
+	public GameObject sixcheck;
+	public GameObject sevenCheck;
+	public GameObject eightCheck;
+	public GameObject nineCheck;
+
+	public GameObject Winlvl;
+	public GameObject lvlFail;
+
+	public int spawnCK5;
+
+	public Vector3 ckpos5;
+
+    private int ThisScore;
+    public Text ScoreBox;
+
+    void Awake()
+    {
+        // The score starts from the saved "HS" value, or 0 if nothing is saved.
+        ThisScore = PlayerPrefs.GetInt("HS");
+		spawnCK5 = 0;
+    }
+
+	void OnTriggerEnter(Collider other){
+		if (other.gameObject.tag == "check1") {
+			spawnCK5 ++;
+			// The position is read before Destroy, which only takes effect at the end of the
+			// frame.
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			Seccheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            // Saving after every checkpoint keeps the points already earned if the level ends in
+            // failure.
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+
+		if (other.gameObject.tag == "check2") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			Thirdcheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+
+		if (other.gameObject.tag == "check3") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			forthcheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+
+		if (other.gameObject.tag == "check4") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			fifthcheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+
+		if (other.gameObject.tag == "check5") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			sixcheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+
+		if (other.gameObject.tag == "check6") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			sevenCheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+
+		if (other.gameObject.tag == "check7") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			eightCheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+		if (other.gameObject.tag == "check8") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+			nineCheck.SetActive(true);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+        }
+		// This is the finish. Points are added, then physics is stopped and the win screen is
+		// shown.
+		if (other.gameObject.tag == "check9") {
+			spawnCK5 ++;
+			ckpos5 = other.gameObject.transform.position;
+			Destroy (other.gameObject);
+
+            ThisScore = ThisScore + 20;
+            PlayerPrefs.SetInt("HS", ThisScore);
+            ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
+            GetComponent<Rigidbody> ().isKinematic = true;
+			Winlvl.SetActive(true);
+		}
+
+
+
+		// Water adds no points and does not remove the trigger, so touching it again repeats the
+		// failure screen.
+		if (other.gameObject.tag == "water") {
+			lvlFail.SetActive(true);
+			GetComponent<Rigidbody> ().isKinematic = true;
+		}
+	}
+}
