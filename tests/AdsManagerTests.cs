@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -20,16 +19,6 @@ public class AdsManagerTests
         return ads;
     }
 
-    static string Printed(Action action)
-    {
-        var output = new StringWriter();
-        var before = Console.Out;
-        Console.SetOut(output);
-        try { action(); }
-        finally { Console.SetOut(before); }
-        return output.ToString().Trim();
-    }
-
     [Theory]
     [InlineData(nameof(AdsManager.FailAd_Heyzapp_Admob_Unity_Applovin_Startapp), "AdMob: interstitial shown")]
     [InlineData(nameof(AdsManager.PauseAd_Unity_Heyzapp_admob_applovin_Startapp), "Unity Ads: video ad shown")]
@@ -38,7 +27,7 @@ public class AdsManagerTests
     {
         var ads = Manager("admob-interstitial", "unity-game");
 
-        Assert.Equal(shown, Printed(() => typeof(AdsManager).GetMethod(method).Invoke(ads, null)));
+        Assert.Equal(shown, Play.Printed(() => typeof(AdsManager).GetMethod(method).Invoke(ads, null)));
     }
 
     [Theory]
@@ -49,7 +38,7 @@ public class AdsManagerTests
     {
         var ads = Manager("", "");
 
-        Assert.Equal("StartApp: interstitial shown", Printed(() => typeof(AdsManager).GetMethod(method).Invoke(ads, null)));
+        Assert.Equal("StartApp: interstitial shown", Play.Printed(() => typeof(AdsManager).GetMethod(method).Invoke(ads, null)));
     }
 
     [Fact]
@@ -57,10 +46,10 @@ public class AdsManagerTests
     {
         var ads = Manager("admob-interstitial", "");
 
-        Assert.Equal("AdMob: interstitial shown", Printed(ads.ShowInterstitial));
-        Assert.Equal("", Printed(ads.ShowInterstitial));
+        Assert.Equal("AdMob: interstitial shown", Play.Printed(ads.ShowInterstitial));
+        Assert.Equal("", Play.Printed(ads.ShowInterstitial));
         Engine.Frame(0.02f);
-        Assert.Equal("AdMob: interstitial shown", Printed(ads.ShowInterstitial));
+        Assert.Equal("AdMob: interstitial shown", Play.Printed(ads.ShowInterstitial));
     }
 
     [Fact]

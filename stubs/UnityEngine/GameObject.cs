@@ -48,6 +48,11 @@ namespace UnityEngine
             return components.OfType<T>().FirstOrDefault();
         }
 
+        public T[] GetComponents<T>()
+        {
+            return components.OfType<T>().ToArray();
+        }
+
         /// <summary>This object's components of type T and those of its shown children.</summary>
         public T[] GetComponentsInChildren<T>()
         {

@@ -9,6 +9,7 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
+        public int handle { get; internal set; }
     }
 
     public static class SceneManager
@@ -16,6 +17,7 @@ namespace UnityEngine.SceneManagement
         static readonly List<(string name, Action build)> buildList = new List<(string, Action)>();
         static int pending = -1;
         static Scene active;
+        static int loads;
 
         /// <summary>Host hook: adds a scene to the end of the build list.</summary>
         public static void AddToBuild(string name, Action build)
@@ -57,7 +59,7 @@ namespace UnityEngine.SceneManagement
             var scene = buildList[pending];
             pending = -1;
             Engine.UnloadScene();
-            active = new Scene { name = scene.name };
+            active = new Scene { name = scene.name, handle = ++loads };
             scene.build();
         }
 
