@@ -33,7 +33,7 @@ public class btscript : MonoBehaviour
 
     public void ButtonMenu()
     {
-        SceneManager.LoadScene("MenuLevel");
+        SceneManager.LoadScene("Menu1");
     }
 
 }

@@ -129,6 +129,9 @@ public class Car_collider_lvl_7 : MonoBehaviour
 			ckpos7 = other.gameObject.transform.position;
 			Destroy(other.gameObject);
 			tenCheck.SetActive(true);
+			ThisScore = ThisScore + 20;
+			PlayerPrefs.SetInt("HS", ThisScore);
+			ScoreBox.text = PlayerPrefs.GetInt("HS").ToString();
 		}
 		if(other.gameObject.tag == "check10")
 		{
