@@ -23,6 +23,11 @@ public static class Host
     {
         Engine.Reset();
         SceneManager.AddToBuild("Menu1", Scenes.Menu1);
+        for (int level = 1; level <= 14; level++)
+        {
+            int number = level;
+            SceneManager.AddToBuild("Level" + number, () => Scenes.Level(number));
+        }
         seen = new Dictionary<object, string>();
         SceneManager.LoadScene("Menu1");
         Frames(1);

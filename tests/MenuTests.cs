@@ -150,7 +150,7 @@ public class MenuTests
 
         var tapped = Play.Do("tap Lvl2 LevelSelect Level2");
         Assert.Contains("AdMob: interstitial shown", tapped);
-        Assert.Contains("Loading shown", tapped);
+        Assert.Contains("scene Level2", tapped);
     }
 
     [Fact]

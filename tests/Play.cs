@@ -23,6 +23,19 @@ static class Play
         return Printed(Host.Start);
     }
 
+    /// <summary>A new run with car 1 chosen in the garage and the level loaded from the challenge panel.</summary>
+    public static string Level(int number, params (string key, int value)[] saved)
+    {
+        NewRun(saved);
+        return Do("tap MainMenu Onplay", "tap SB1 OnSelect", "tap ModeScreen OnChall", "tap ChallengeLevels levels Level" + number);
+    }
+
+    /// <summary>The car drives into every checkpoint of the level in turn.</summary>
+    public static string TakeAllCheckpoints()
+    {
+        return Do(Engine.Live.Where(o => o.tag.StartsWith("check")).Select(o => "enter " + o.name).ToArray());
+    }
+
     public static string Do(params string[] commands)
     {
         return Printed(() => Array.ForEach(commands, command => Host.Do(command)));

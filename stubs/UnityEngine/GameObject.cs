@@ -36,6 +36,11 @@ namespace UnityEngine
             return Attach(new T());
         }
 
+        public Component AddComponent(System.Type componentType)
+        {
+            return Attach((Component)System.Activator.CreateInstance(componentType));
+        }
+
         T Attach<T>(T component) where T : Component
         {
             component.gameObject = this;
