@@ -100,13 +100,12 @@ namespace UnityEngine
         {
             if (obj is GameObject o)
                 doomed.Add(o);
-            else if (obj is Component c)
-                c.gameObject.components.Remove(c);
         }
 
         internal static void KeepOnLoad(Object target)
         {
-            ((target as Component)?.gameObject ?? (GameObject)target).keptOnLoad = true;
+            if (target is GameObject o)
+                o.keptOnLoad = true;
         }
 
         /// <summary>Destroys at once every object that was not kept with DontDestroyOnLoad.</summary>
