@@ -16,7 +16,7 @@ using UnityEngine.UI;
 public static class Host
 {
     const float FrameSeconds = 1 / 50f;
-    static Dictionary<object, string> seen = new Dictionary<object, string>();
+    static Dictionary<object, string> seen;
 
     /// <summary>A new run: the build list registered and Menu1, its first scene, loaded.</summary>
     public static void Start()
@@ -84,12 +84,13 @@ public static class Host
     static void Enter(GameObject trigger)
     {
         var car = new[] { "cr1", "cr2", "cr3" }.Select(GameObject.FindGameObjectWithTag).FirstOrDefault(c => c != null);
+        var collider = trigger.GetComponent<Collider>();
         if (!trigger.activeInHierarchy)
             Console.WriteLine("refused: " + trigger.name + " is hidden");
-        else if (car == null || trigger.GetComponent<Collider>() == null)
+        else if (car == null || collider == null)
             Console.WriteLine("error: no car here to drive into " + trigger.name);
         else
-            car.SendMessage("OnTriggerEnter", trigger.GetComponent<Collider>());
+            car.SendMessage("OnTriggerEnter", collider);
     }
 
     static void Spawn(GameObject target)

@@ -27,7 +27,7 @@ namespace UnityEngine
         static int frameCount;
 
         /// <summary>Every object in the loaded scenes, in the order they were made.</summary>
-        public static IEnumerable<GameObject> Live => objects.Where(o => !o.destroyed);
+        public static IEnumerable<GameObject> Live => objects;
 
         /// <summary>Runs one frame of the given length in seconds, before Time.timeScale.</summary>
         public static void Frame(float seconds)
