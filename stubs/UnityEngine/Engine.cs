@@ -152,7 +152,7 @@ namespace UnityEngine
 
         static bool Runs(MonoBehaviour script)
         {
-            return script.enabled && !script.destroyed && script.gameObject.activeInHierarchy;
+            return script.enabled && script.gameObject.activeInHierarchy;
         }
 
         static object Call(MonoBehaviour script, string name)
