@@ -9,8 +9,8 @@ public class RewardedVideo_Admob : MonoBehaviour
 	private RewardBasedVideoAd rewardBasedVideoAd;
 	public Text infoText;
     /// <summary>
-    /// Static, so the handlers are attached only once per app run, even when the scene reloads and
-    /// Start runs again.
+    /// Static, so the handlers are attached only once at a time; OnDestroy detaches them, so when the
+    /// scene reloads the new instance's Start attaches its own.
     /// </summary>
     public static bool rewardBasedEventHandlersSet = false;
     public string rewardedVideoID;
@@ -30,6 +30,19 @@ public class RewardedVideo_Admob : MonoBehaviour
 			rewardBasedEventHandlersSet = true;
 			infoText.text = "Instance Created";
 		}
+	}
+
+	void OnDestroy()
+	{
+		RewardBasedVideoAd ad = RewardBasedVideoAd.Instance;
+		ad.OnAdRewarded -= this.HandleOnAdRewarded;
+		ad.OnAdClosed -= this.HandleOnAdClosed;
+		ad.OnAdFailedToLoad -= this.HandleOnAdFailedToLoad;
+		ad.OnAdLeavingApplication -= this.HandleOnAdLeavingApplication;
+		ad.OnAdLoaded -= this.HandleOnAdLoaded;
+		ad.OnAdOpening -= this.HandleOnAdOpening;
+		ad.OnAdStarted -= this.handleOnAdStarted;
+		rewardBasedEventHandlersSet = false;
 	}
 
 	public void Reward_Video_Load()

@@ -170,5 +170,7 @@ public class MenuTests
         var menu = Play.Object("MainMenu");
         Assert.Contains("scene Menu1", Play.Do("tap MainMenu ResetScene"));
         Assert.NotSame(menu, Play.Object("MainMenu"));
+        Assert.Equal("Instance Created", Play.Get<Text>("Info").text);
+        Assert.Contains("Info text: Loaded", Play.Do("tap MainMenu Reward_Video_Load"));
     }
 }

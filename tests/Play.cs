@@ -19,7 +19,6 @@ static class Play
     public static string Restart()
     {
         btscript.releasedLevelStaticCH = 1;
-        RewardedVideo_Admob.rewardBasedEventHandlersSet = false;
         return Printed(Host.Start);
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's player loop. The host calls Frame once a frame: a scene load
 // asked for since the last frame happens first, then Awake for scripts on shown objects that have
-// not woken, Start, Update, the coroutines, and last the objects destroyed this frame leave.
+// not woken, Start, Update, the coroutines, and last the objects destroyed this frame leave, each
+// woken script's OnDestroy called first.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -120,6 +121,8 @@ namespace UnityEngine
             foreach (var child in o.transform.children.ToList())
                 Remove(child.gameObject);
             o.transform.parent = null;
+            foreach (var script in o.components.OfType<MonoBehaviour>().Where(s => s.awoken))
+                Call(script, "OnDestroy");
             o.destroyed = true;
             o.components.ForEach(c => c.destroyed = true);
             objects.Remove(o);
