@@ -32,7 +32,7 @@ public class Car_collider_lvl_7 : MonoBehaviour
 	{
 		// The score starts from the saved "HS" total, so points keep adding up across runs instead
 		// of resetting per level.
-		ThisScore = System.Convert.ToInt32(PlayerPrefs.GetInt("HS"));
+		ThisScore = PlayerPrefs.GetInt("HS");
 		spawnCK7 = 0;
 	}
 
