@@ -28,7 +28,7 @@ public class ckpswiting : MonoBehaviour
             Red.SetActive(true);
             Green.SetActive(false);
             purple.SetActive(false);
-             StartCoroutine(Forpruple());
+             StartCoroutine(ForPurple());
         }
         if (CkCounter == 2)
         {
@@ -47,7 +47,7 @@ public class ckpswiting : MonoBehaviour
             
         }
     }
-    IEnumerator Forpruple()
+    IEnumerator ForPurple()
     {
         yield return new WaitForSeconds(1);
         CkCounter = 2;
