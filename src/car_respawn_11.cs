@@ -34,66 +34,66 @@ public class car_respawn_11 : MonoBehaviour
     /// </summary>
     public void respawn()
     {
-        var ck = car.GetComponent<car_collider_lvl_11>();
-        if (ck.spawnCK11 == 1)
+        var carcollider = car.GetComponent<car_collider_lvl_11>();
+        if (carcollider.spawnCK11 == 1)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             // Yaw in degrees, set by hand so the car faces along the track from this checkpoint.
             car.transform.eulerAngles = new Vector3(0, 230, 0);
         }
-        if (ck.spawnCK11 == 2)
+        if (carcollider.spawnCK11 == 2)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 260, 0);
         }
-        if (ck.spawnCK11 == 3)
+        if (carcollider.spawnCK11 == 3)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 7, 0);
         }
-        if (ck.spawnCK11 == 4)
+        if (carcollider.spawnCK11 == 4)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 1, 0);
         }
-        if (ck.spawnCK11 == 5)
+        if (carcollider.spawnCK11 == 5)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 1, 0);
         }
-        if (ck.spawnCK11 == 6)
+        if (carcollider.spawnCK11 == 6)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 1, 0);
         }
-        if (ck.spawnCK11 == 7)
+        if (carcollider.spawnCK11 == 7)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 82, 0);
         }
-        if (ck.spawnCK11 == 8)
+        if (carcollider.spawnCK11 == 8)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 113, 0);
         }
-        if (ck.spawnCK11 == 9)
+        if (carcollider.spawnCK11 == 9)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 75, 0);
         }
-        if (ck.spawnCK11 == 10)
+        if (carcollider.spawnCK11 == 10)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 160, 0);
         }
-        if (ck.spawnCK11 == 11)
+        if (carcollider.spawnCK11 == 11)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 200, 0);
         }
-        if (ck.spawnCK11 == 12)
+        if (carcollider.spawnCK11 == 12)
         {
-            car.transform.position = ck.ckpos11;
+            car.transform.position = carcollider.ckpos11;
             car.transform.eulerAngles = new Vector3(0, 232, 0);
         }
 

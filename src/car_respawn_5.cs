@@ -31,46 +31,46 @@ public class car_respawn_5 : MonoBehaviour
     /// </summary>
     public void respawn()
     {
-        var ck = car.GetComponent<car_collider_lvl_5>();
+        var carcollider = car.GetComponent<car_collider_lvl_5>();
         // A count above 8 matches no branch, so the car is left in place.
-        if (ck.spawnCK5 == 1)
+        if (carcollider.spawnCK5 == 1)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 60, 0);
         }
-        if (ck.spawnCK5 == 2)
+        if (carcollider.spawnCK5 == 2)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 350, 0);
         }
-        if (ck.spawnCK5 == 3)
+        if (carcollider.spawnCK5 == 3)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 314, 0);
         }
-        if (ck.spawnCK5 == 4)
+        if (carcollider.spawnCK5 == 4)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 72, 0);
         }
-        if (ck.spawnCK5 == 5)
+        if (carcollider.spawnCK5 == 5)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 50, 0);
         }
-        if (ck.spawnCK5 == 6)
+        if (carcollider.spawnCK5 == 6)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 107, 0);
         }
-        if (ck.spawnCK5 == 7)
+        if (carcollider.spawnCK5 == 7)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 109, 0);
         }
-        if(ck.spawnCK5 ==8)
+        if(carcollider.spawnCK5 ==8)
         {
-            car.transform.position = ck.ckpos5;
+            car.transform.position = carcollider.ckpos5;
             car.transform.eulerAngles = new Vector3(0, 248, 0);
         }
     }

@@ -33,51 +33,51 @@ public class car_respawn_6 : MonoBehaviour
     /// </summary>
     public void respawn()
     {
-        var ck = car.GetComponent<car_collider_lvl_6>();
-        if (ck.spawnCK6 == 1)
+        var carcollider = car.GetComponent<car_collider_lvl_6>();
+        if (carcollider.spawnCK6 == 1)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             // The heading must match the track direction past that checkpoint in the scene.
             car.transform.eulerAngles = new Vector3(0, 260, 0);
         }
-        if (ck.spawnCK6 == 2)
+        if (carcollider.spawnCK6 == 2)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 160, 0);
         }
-        if (ck.spawnCK6 == 3)
+        if (carcollider.spawnCK6 == 3)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 150, 0);
         }
-        if (ck.spawnCK6 == 4)
+        if (carcollider.spawnCK6 == 4)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 164, 0);
         }
-        if (ck.spawnCK6 == 5)
+        if (carcollider.spawnCK6 == 5)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 268, 0);
         }
-        if (ck.spawnCK6 == 6)
+        if (carcollider.spawnCK6 == 6)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 131, 0);
         }
-        if (ck.spawnCK6 == 7)
+        if (carcollider.spawnCK6 == 7)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 84, 0);
         }
-        if (ck.spawnCK6 == 8)
+        if (carcollider.spawnCK6 == 8)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 197, 0);
         }
-        if (ck.spawnCK6 == 9)
+        if (carcollider.spawnCK6 == 9)
         {
-            car.transform.position = ck.ckpos6;
+            car.transform.position = carcollider.ckpos6;
             car.transform.eulerAngles = new Vector3(0, 290, 0);
         }
     }

@@ -30,56 +30,56 @@ public class car_respawn_7 : MonoBehaviour
     /// </summary>
     public void respawn()
     {
-        var ck = car.GetComponent<Car_collider_lvl_7>();
-        if (ck.spawnCK7 == 1)
+        var carcollider = car.GetComponent<Car_collider_lvl_7>();
+        if (carcollider.spawnCK7 == 1)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             // Heading 0 points the car along the world +z axis.
             car.transform.eulerAngles = new Vector3(0, 0, 0);
         }
-        if (ck.spawnCK7 == 2)
+        if (carcollider.spawnCK7 == 2)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 340, 0);
         }
-        if (ck.spawnCK7 == 3)
+        if (carcollider.spawnCK7 == 3)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 30, 0);
         }
-        if (ck.spawnCK7 == 4)
+        if (carcollider.spawnCK7 == 4)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 50, 0);
         }
-        if (ck.spawnCK7 == 5)
+        if (carcollider.spawnCK7 == 5)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 128, 0);
         }
-        if (ck.spawnCK7 == 6)
+        if (carcollider.spawnCK7 == 6)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 105, 0);
         }
-        if (ck.spawnCK7 == 7)
+        if (carcollider.spawnCK7 == 7)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 84, 0);
         }
-        if (ck.spawnCK7 == 8)
+        if (carcollider.spawnCK7 == 8)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 60, 0);
         }
-        if (ck.spawnCK7 == 9)
+        if (carcollider.spawnCK7 == 9)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 290, 0);
         }
-        if (ck.spawnCK7 == 10)
+        if (carcollider.spawnCK7 == 10)
         {
-            car.transform.position = ck.ckpos7;
+            car.transform.position = carcollider.ckpos7;
             car.transform.eulerAngles = new Vector3(0, 290, 0);
         }
     }

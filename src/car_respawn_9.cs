@@ -30,71 +30,71 @@ public class car_respawn_9 : MonoBehaviour
     /// </summary>
     public void respawn()
     {
-        var ck = car.GetComponent<car_collider_lvl_09>();
-        if (ck.spawnCK9 == 1)
+        var carcollider = car.GetComponent<car_collider_lvl_09>();
+        if (carcollider.spawnCK9 == 1)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             // Only the rotation is set here; a respawn does not reset the Rigidbody velocity.
             car.transform.eulerAngles = new Vector3(0, 60, 0);
         }
-        if (ck.spawnCK9 == 2)
+        if (carcollider.spawnCK9 == 2)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 0, 0);
         }
-        if (ck.spawnCK9 == 3)
+        if (carcollider.spawnCK9 == 3)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 70, 0);
         }
-        if (ck.spawnCK9 == 4)
+        if (carcollider.spawnCK9 == 4)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 145, 0);
         }
-        if (ck.spawnCK9 == 5)
+        if (carcollider.spawnCK9 == 5)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 266, 0);
         }
-        if (ck.spawnCK9 == 6)
+        if (carcollider.spawnCK9 == 6)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 175, 0);
         }
-        if (ck.spawnCK9 == 7)
+        if (carcollider.spawnCK9 == 7)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 213, 0);
         }
-        if (ck.spawnCK9 == 8)
+        if (carcollider.spawnCK9 == 8)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 260, 0);
         }
-        if (ck.spawnCK9 == 9)
+        if (carcollider.spawnCK9 == 9)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 340, 0);
         }
-        if (ck.spawnCK9 == 10)
+        if (carcollider.spawnCK9 == 10)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 328, 0);
         }
-        if (ck.spawnCK9 == 11)
+        if (carcollider.spawnCK9 == 11)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 334, 0);
         }
-        if (ck.spawnCK9 == 12)
+        if (carcollider.spawnCK9 == 12)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 308, 0);
         }
-        if (ck.spawnCK9 == 13)
+        if (carcollider.spawnCK9 == 13)
         {
-            car.transform.position = ck.ckpos9;
+            car.transform.position = carcollider.ckpos9;
             car.transform.eulerAngles = new Vector3(0, 313, 0);
         }
     }
